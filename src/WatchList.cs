@@ -69,7 +69,7 @@ namespace ZalleDor
         {
            // Matching is exact and case-sensitive; if a call appears twice, the first record's
            // note is returned.
-           VariablesWatchListRecords result = WatchListRecords.WatchlistRecords.Find(c1 => c1.Call == Callsign);
+           VariablesWatchListRecords result = WatchListRecords.WatchlistRecords.Find(record => record.Call == Callsign);
             if (result != null)
             {
                 return result.Description;
@@ -85,7 +85,7 @@ namespace ZalleDor
         {
             try
             {
-                VariablesWatchListRecords result = WatchListRecords.WatchlistRecords.Find(c1 => c1.Call == Callsign);
+                VariablesWatchListRecords result = WatchListRecords.WatchlistRecords.Find(record => record.Call == Callsign);
                 if (result != null)
                 {     
                     return true;
